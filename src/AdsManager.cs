@@ -1,0 +1,85 @@
+/*
+ * Hands out Google Mobile Ads banners and interstitials, using each ad unit ID at most once. The
+ * generic Singleton base stores the last awakened component as Instance and keeps it alive across
+ * scene loads. AdsManager seeds its dictionaries with unit IDs mapped to null. Each start call
+ * claims the first unclaimed ID, then creates, loads and stores an ad for it.
+ */
+using GoogleMobileAds.Api;
+using System.Collections.Generic;
+using UnityEngine;
+
+using System.Linq;
+
+public class Singleton<T> : MonoBehaviour where T : MonoBehaviour
+{
+    private static T instance;
+
+    public static T Instance
+    {
+        get { return instance; }
+    }
+
+    public virtual void Awake()
+    {
+        // Each Awake overwrites instance, so a later copy of the component replaces the earlier
+        // one as Instance.
+        instance = this as T;
+        DontDestroyOnLoad(this);
+    }
+
+}
+public class AdsManager : Singleton<AdsManager> {
+
+    Dictionary<string, BannerView> banner = new Dictionary<string, BannerView>();
+    Dictionary<string, InterstitialAd> interstitial = new Dictionary<string, InterstitialAd>();
+    public override void Awake()
+    {
+        base.Awake();
+        banner.Add("ca-app-pub-XXXXXXXXXXXXXXXX/BANNER_AD_UNIT_ID_1", null);
+        banner.Add("ca-app-pub-XXXXXXXXXXXXXXXX/BANNER_AD_UNIT_ID_2", null);
+        interstitial.Add("ca-app-pub-XXXXXXXXXXXXXXXX/INTERSTITIAL_AD_UNIT_ID", null);
+    }
+
+    public InterstitialAd startInterstitial()
+    {
+        // Stopping an ad does not clear its slot, so once every ID holds an ad the start methods
+        // return null.
+        if (interstitial.Any(e=> e.Value == null))
+        {
+            string u = interstitial.First(e => e.Value == null).Key;
+            InterstitialAd ad = new InterstitialAd(u);
+            AdRequest request = new AdRequest.Builder().Build();
+            ad.LoadAd(request);
+            interstitial[u] = ad;
+            return ad;
+
+        }
+        return null;
+    }
+    public BannerView startBanner(AdSize size, AdPosition position)
+    {
+        if (banner.Any(e => e.Value == null))
+        {
+            string u = banner.First(e => e.Value == null).Key;
+            BannerView ad = new BannerView(u, size, position);
+            AdRequest request = new AdRequest.Builder().Build();
+            ad.LoadAd(request);
+            banner[u] = ad;
+            return ad;
+
+        }
+        return null;
+    }
+
+    public void stopInterstitial(InterstitialAd ad)
+    {
+        ad.Destroy();
+    }
+    public void stopBanner(BannerView ad)
+    {
+        ad.Destroy();
+    }
+
+
+
+}
