@@ -2,7 +2,6 @@
  * Copies this game object's name into the assigned Text each time its Button is clicked.
  */
 using UnityEngine;
-using UnityEngine.Networking;
 using UnityEngine.UI;
 
 public class AchiName : MonoBehaviour
