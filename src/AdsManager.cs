@@ -1,8 +1,8 @@
 /*
- * Hands out Google Mobile Ads banners and interstitials, using each ad unit ID at most once. The
+ * Hands out Google Mobile Ads banners and interstitials, using each ad unit ID for one ad at a time. The
  * generic Singleton base stores the last awakened component as Instance and keeps it alive across
  * scene loads. AdsManager seeds its dictionaries with unit IDs mapped to null. Each start call
- * claims the first unclaimed ID, then creates, loads and stores an ad for it.
+ * claims the first unclaimed ID, then creates, loads and stores an ad for it; each stop call frees it.
  */
 using GoogleMobileAds.Api;
 using System.Collections.Generic;
@@ -42,8 +42,6 @@ public class AdsManager : Singleton<AdsManager> {
 
     public InterstitialAd startInterstitial()
     {
-        // Stopping an ad does not clear its slot, so once every ID holds an ad the start methods
-        // return null.
         if (interstitial.Any(e=> e.Value == null))
         {
             string u = interstitial.First(e => e.Value == null).Key;
@@ -74,10 +72,12 @@ public class AdsManager : Singleton<AdsManager> {
     public void stopInterstitial(InterstitialAd ad)
     {
         ad.Destroy();
+        interstitial[interstitial.First(e => e.Value == ad).Key] = null;
     }
     public void stopBanner(BannerView ad)
     {
         ad.Destroy();
+        banner[banner.First(e => e.Value == ad).Key] = null;
     }
 
 
