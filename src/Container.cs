@@ -1,5 +1,5 @@
 /*
- * Lazily created single holder for lastPoints, which Timer adds to and then reads for the
+ * Lazily created single holder for lastPoints, which Timer sets and then reads for the
  * high-score table.
  */
 using UnityEngine;

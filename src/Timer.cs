@@ -2,7 +2,7 @@
  * Runs the level's survival timer and saves high scores. Start caches the intro animators and
  * starts delay. delay plays the intro at half speed, destroys the intro objects, then counts
  * seconds while scrolling runs and shows the whole part in the Text. On disable, the truncated
- * seconds are added to Container.inst.lastPoints. setHighScore then places that total in a table
+ * seconds are stored in Container.inst.lastPoints. setHighScore then places them in a table
  * stored as score0 to score3 with matching name keys.
  */
 using System.Collections;
@@ -24,10 +24,7 @@ public class Timer : MonoBehaviour {
 
     private void OnDisable()
     {
-        // lastPoints is added to, not replaced, and Container lives across scenes, so earlier
-        // totals stay in it.
-        Container.inst.lastPoints += 
-            (int)timeP;
+        Container.inst.lastPoints = (int)timeP;
         setHighScore();
     }
 
