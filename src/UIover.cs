@@ -11,6 +11,9 @@ public class UIover : MonoBehaviour {
 
 	public Text text;
 
+	void Start () {
+		CollisionTrigger.over = false; //a new level starts with no collision
+	}
 	
 	// Update is called once per frame
 	void Update () {
