@@ -1,0 +1,57 @@
+// Drives the example's scenes as the player would. The scripts and the engine stand-in keep
+// static state, so every test runs in one serial collection and starts the program afresh.
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+static class Player
+{
+	static Player()
+	{
+		Scenes.Register();
+	}
+
+	public static void Start(string scene)
+	{
+		Host.Launch(scene);
+		PlayerPrefs.DeleteAll();
+	}
+
+	// The first start: MainMenu writes the defaults and opens the Profile scene.
+	public static void FirstStart()
+	{
+		Start("MainMenu");
+		Wait(0.1f);
+	}
+
+	// From the first start to a level, through the menu.
+	public static void Play()
+	{
+		FirstStart();
+		Click("Back");
+		Click("Play");
+	}
+
+	public static void Wait(float seconds)
+	{
+		for (int i = 0; i < System.Math.Round(seconds / 0.02f); i++) Host.Frame(0.02f);
+	}
+
+	public static void Click(string name)
+	{
+		Find(name).GetComponent<Button>().onClick.Invoke();
+		Wait(0.1f);
+	}
+
+	public static GameObject Find(string name)
+	{
+		return GameObject.Find(name);
+	}
+
+	public static string TextOf(string name)
+	{
+		return Find(name).GetComponent<Text>().text;
+	}
+}
