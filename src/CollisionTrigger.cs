@@ -19,11 +19,6 @@ public class CollisionTrigger : MonoBehaviour {
 		over = true;
 	}
 	
-	// Use this for initialization
-	void Start () {
-		over = false;
-	}
-	
 	void OnTriggerEnter2D (Collider2D other) {
         if (tags.Contains(other.tag))
         {
