@@ -5,12 +5,8 @@ namespace GoogleMobileAds.Api
 {
 	public class AdSize
 	{
-		public readonly int width, height;
-
 		public AdSize(int width, int height)
 		{
-			this.width = width;
-			this.height = height;
 		}
 	}
 

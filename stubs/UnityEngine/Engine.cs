@@ -103,7 +103,7 @@ namespace UnityEngine
 		public bool GetBool(string name) { return parameters.TryGetValue(name, out object v) && v is bool b && b; }
 	}
 
-	public enum ForceMode2D { Force, Impulse }
+	public enum ForceMode2D { Impulse }
 
 	public class Rigidbody2D : Component
 	{
@@ -112,7 +112,7 @@ namespace UnityEngine
 		// Mass 1: an impulse adds the force to the velocity.
 		public void AddForce(Vector2 force, ForceMode2D mode)
 		{
-			if (mode == ForceMode2D.Impulse) velocity = velocity + force;
+			velocity = velocity + force;
 		}
 	}
 
