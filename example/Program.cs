@@ -60,7 +60,7 @@ public static class Program
 		return found;
 	}
 
-	static void Run(float seconds)
+	public static void Run(float seconds)
 	{
 		for (int i = 0; i < Math.Round(seconds / FrameTime); i++) Host.Frame(FrameTime);
 	}

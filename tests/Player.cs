@@ -34,9 +34,10 @@ static class Player
 		Click("Play");
 	}
 
+	// The game runs that long, in the example's frames.
 	public static void Wait(float seconds)
 	{
-		for (int i = 0; i < System.Math.Round(seconds / 0.02f); i++) Host.Frame(0.02f);
+		Program.Run(seconds);
 	}
 
 	public static void Click(string name)
