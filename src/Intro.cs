@@ -12,11 +12,12 @@ public class Intro : MonoBehaviour {
 
 	private float alpha = 1f; //alpha of UI
 
-	private int fadeDir = -1; //direction of the fading
+	private int fadeDir = 0; //direction of the fading
 
 	public IEnumerator fade()
 	{
 		yield return new WaitForSeconds (fadeDelay);
+		BeginFade (-1);
 	}
 
 	void Start () {

@@ -16,11 +16,11 @@ public class Movement : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         speed += acc *Time.deltaTime;
-        GetComponent<Rigidbody2D>().velocity = speed;
 
         if (Tiling.stop==true)
         {
             speed = Vector2.zero;
         }
+        GetComponent<Rigidbody2D>().velocity = speed;
     }
 }

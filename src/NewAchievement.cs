@@ -22,7 +22,7 @@ public class NewAchievement : MonoBehaviour {
         // tags is a single string, so this is a substring test on the other tag.
         if (tags.Contains(other.tag))
         {
-			PlayerPrefs.SetString("Achievement"+ PlayerPrefs.GetInt("SelectedProfile"), achi+ achName);
+			PlayerPrefs.SetString("Achievement"+ PlayerPrefs.GetInt("SelectedProfile"), PlayerPrefs.GetString("Achievement"+ PlayerPrefs.GetInt("SelectedProfile"))+ achName);
             Destroy(gameObject);
         }
     }

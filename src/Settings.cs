@@ -23,7 +23,7 @@ public class Settings : MonoBehaviour {
 			//stops or starts the music when it switches to off or on
 			if(PlayerPrefs.GetString("Music") == "On")
 			{
-				music.Play();
+				if (!music.isPlaying) music.Play();
 			}else
 			{
 				music.Stop();

@@ -110,10 +110,15 @@ public class LevelTests
 	public void StarAddsItsBadgeToTheSelectedProfile()
 	{
 		Play();
-		string badge = Find("Star").GetComponent<NewAchievement>().achName;
-		Host.Touch(Find("Star"), Find("Fred"));
+		GameObject star = Find("Star");
+		string badge = star.GetComponent<NewAchievement>().achName;
+		Object.Instantiate(star, star.transform.position, Quaternion.identity).GetComponent<NewAchievement>().achName = "j";
+		Wait(0.1f);
+		Host.Touch(star, Find("Fred"));
 		Assert.Equal(badge, PlayerPrefs.GetString("Achievement0"));
 		Assert.Null(Find("Star"));
+		Host.Touch(Find("Star(Clone)"), Find("Fred"));
+		Assert.Equal(badge + "j", PlayerPrefs.GetString("Achievement0"));
 	}
 
 	[Fact]

@@ -12,7 +12,7 @@ public class MenuTests
 	{
 		Start("Intro");
 		PlayerPrefs.SetInt("SelectedProfile", 0);
-		Wait(1);
+		Wait(4);
 		Assert.Equal("Intro", Application.loadedLevelName);
 		Assert.InRange(Find("Splash").GetComponent<Image>().color.a, 0.1f, 0.3f);
 		Wait(0.4f);

@@ -32,15 +32,16 @@ namespace UnityEngine
 			Quitted = false;
 			pendingLevel = null;
 			pressed.Clear();
-			Load(scene);
+			Load(scene, false);
 		}
 
-		static void Load(string scene)
+		// Unity tells of a loaded level only after the first.
+		static void Load(string scene, bool loaded = true)
 		{
 			foreach (GameObject root in roots.ToArray()) if (!root.kept) Object.Destroy(root);
 			scenes[scene]();
 			Application.loadedLevelName = scene;
-			foreach (GameObject o in Objects().ToList()) o.SendMessage("OnLevelWasLoaded", null);
+			if (loaded) foreach (GameObject o in Objects().ToList()) o.SendMessage("OnLevelWasLoaded", null);
 		}
 
 		// The active objects, parents before their children.
