@@ -87,8 +87,8 @@ public class Timer : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        run = runObj.gameObject.GetComponent<Animator>();
-        excl = exclObj.gameObject.GetComponent<Animator>();
+        run = runObj.GetComponent<Animator>();
+        excl = exclObj.GetComponent<Animator>();
 
       
         StartCoroutine(delay());
