@@ -66,16 +66,14 @@ public class Timer : MonoBehaviour {
             {
                 if (PlayerPrefs.GetFloat("score" + i) < PlayerPrefs.GetFloat("score" + (i + 1)))
                 {
-                    string _name1 = "score";
-                    _name1 += i;
-                    string _name2 = "score";
-                    _name2 += (i + 1);
-                    float _value = PlayerPrefs.GetFloat(_name1);
-                    PlayerPrefs.SetFloat(_name1, PlayerPrefs.GetFloat(_name2));
-                    PlayerPrefs.SetFloat(_name2, _value);
-                    string _value2 = PlayerPrefs.GetString(_name1 + "name");
-                    PlayerPrefs.SetString(_name1 + "name", PlayerPrefs.GetString(_name2 + "name"));
-                    PlayerPrefs.SetString(_name2 + "name", _value2);
+                    string upperKey = "score" + i;
+                    string lowerKey = "score" + (i + 1);
+                    float upperScore = PlayerPrefs.GetFloat(upperKey);
+                    PlayerPrefs.SetFloat(upperKey, PlayerPrefs.GetFloat(lowerKey));
+                    PlayerPrefs.SetFloat(lowerKey, upperScore);
+                    string upperName = PlayerPrefs.GetString(upperKey + "name");
+                    PlayerPrefs.SetString(upperKey + "name", PlayerPrefs.GetString(lowerKey + "name"));
+                    PlayerPrefs.SetString(lowerKey + "name", upperName);
 
                 }
             }
