@@ -44,11 +44,11 @@ public class AdsManager : Singleton<AdsManager> {
     {
         if (interstitial.Any(e=> e.Value == null))
         {
-            string u = interstitial.First(e => e.Value == null).Key;
-            InterstitialAd ad = new InterstitialAd(u);
+            string unitId = interstitial.First(e => e.Value == null).Key;
+            InterstitialAd ad = new InterstitialAd(unitId);
             AdRequest request = new AdRequest.Builder().Build();
             ad.LoadAd(request);
-            interstitial[u] = ad;
+            interstitial[unitId] = ad;
             return ad;
 
         }
@@ -58,11 +58,11 @@ public class AdsManager : Singleton<AdsManager> {
     {
         if (banner.Any(e => e.Value == null))
         {
-            string u = banner.First(e => e.Value == null).Key;
-            BannerView ad = new BannerView(u, size, position);
+            string unitId = banner.First(e => e.Value == null).Key;
+            BannerView ad = new BannerView(unitId, size, position);
             AdRequest request = new AdRequest.Builder().Build();
             ad.LoadAd(request);
-            banner[u] = ad;
+            banner[unitId] = ad;
             return ad;
 
         }
