@@ -33,6 +33,6 @@ public class Tiling : MonoBehaviour {
 
     void OnDestroy()
     {
-        m.mainTextureOffset = new Vector2(0, 0);
+        m.mainTextureOffset = Vector2.zero;
     }
 }
